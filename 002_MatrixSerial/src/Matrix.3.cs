@@ -4,7 +4,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using FWUpdateClass;
 namespace Matrix_Serial
 {
     public partial class Matrix : Form
@@ -166,6 +165,15 @@ namespace Matrix_Serial
         #endregion
 
         #region "Form Delegate"
+        public delegate void SetText(string text);
+        public delegate void SetTextNP();
+        public delegate void SetComboBox(byte SelectIndex);
+        public delegate void ClearComboBox();
+        public delegate void AddComboBox();
+        public delegate void SetProgressBar(int Value);
+        public delegate void SetProgressBarMax(int Max);
+        public delegate void CursorStatus(Cursor s);
+        public delegate void SetUI_Enable(bool enable);
         public void FormCursorStatus(Cursor s)
         {
             if (this.InvokeRequired)
