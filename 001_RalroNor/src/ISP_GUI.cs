@@ -130,7 +130,7 @@ namespace RalroNor
 
             pInput[DataLength] = '\0';
             DataLength = 0;
-            while (bConverFlag)
+            while (bConverFlag && j < InDataSize)
             {
                 // InputBin is rebuilt on every pass with ':' at index 0, so the fields sit at
                 // fixed places: [1..2] byte count, [3..6] address, [7..8] record type, data from

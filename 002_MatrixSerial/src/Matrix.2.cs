@@ -72,12 +72,12 @@ namespace Matrix_Serial
                 AckIsOk = false;
                 if (PowerFlag == true)
                 {
-                    PowerLed.Image = Matrix_Serial.Properties.Resources.poweron;
+                    PowerLed.Image = Matrix_Serial.Properties.Resources.poweroff;
                     PowerFlag = false;
                 }
                 else
                 {
-                    PowerLed.Image = Matrix_Serial.Properties.Resources.poweroff;
+                    PowerLed.Image = Matrix_Serial.Properties.Resources.poweron;
                     PowerFlag = true;
                 }
                 EthernetCtl.ClearReadBuffer();
@@ -1160,6 +1160,13 @@ namespace Matrix_Serial
             IsBusy = true;
             Thread CallMapthread = new Thread(CallMappingFun);
             CallMapthread.Start(Mapindex);
+        }
+
+        private void UpdateIO_Click(object sender, EventArgs e)
+        {
+            ISP_GUI IspForm = new ISP_GUI(m_ConnectPort);
+            IspForm.ShowDialog(this);
+            IspForm.Dispose();
         }
 
         private void SM_BN_MouseEnter(object sender, EventArgs e)

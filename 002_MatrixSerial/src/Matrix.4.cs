@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.IO.Ports;
 using System.Text;
 using System.Threading;
@@ -733,6 +734,26 @@ namespace Matrix_Serial
         #endregion
 
         #region Event
+        private void BN_LoadFile_Click(object sender, EventArgs e)
+        {
+            if (openEDIDFile.ShowDialog() != DialogResult.OK)
+                return;
+            EDIDFileName = openEDIDFile.FileName;
+            EDIDFilePath.Text = EDIDFileName;
+        }
+
+        private void ViewEDID_Click(object sender, EventArgs e)
+        {
+            if (ViewEDIDSel.Text != "File" || EDIDFileName == "")
+                return;
+            byte[] EDIDData = new byte[256];
+            using (FileStream fs = new FileStream(EDIDFileName, FileMode.Open, FileAccess.Read))
+            {
+                fs.Read(EDIDData, 0, EDIDData.Length);
+            }
+            ViewEDID_Text.Text = new EDIDParserClass().EDIDParser(EDIDData);
+        }
+
         private void PB_Save_Map_Click(object sender, EventArgs e)
         {       
             if (!DeviceOn)
@@ -808,6 +829,7 @@ namespace Matrix_Serial
                     EthernetCtl.SendData(Buff, 0, Index + 1);
 
                     Thread.Sleep(1000);
+                    EthernetCtl.ReadData(TmpBuff, 0, 1);
                 }
                 
 
@@ -1137,6 +1159,7 @@ namespace Matrix_Serial
 
                     EthernetCtl.SendData(Buff, 0, Index + 1);
                     Thread.Sleep(1000);
+                    EthernetCtl.ReadData(TmpBuff, 0, 1);
                 }
 
 

@@ -90,6 +90,7 @@ namespace Matrix_Serial
             this.ViewEDIDSel = new System.Windows.Forms.ComboBox();
             this.ViewEDID = new System.Windows.Forms.PictureBox();
             this.ViewEDID_panel = new System.Windows.Forms.Panel();
+            this.ViewEDID_Text = new System.Windows.Forms.TextBox();
             this.IO_G = new System.Windows.Forms.GroupBox();
             this.O1_T = new System.Windows.Forms.Label();
             this.Name_O1 = new System.Windows.Forms.TextBox();
@@ -175,6 +176,7 @@ namespace Matrix_Serial
             this.G_RecallMap.SuspendLayout();
             this.LearnEDID_G.SuspendLayout();
             this.G_ViewEDID.SuspendLayout();
+            this.ViewEDID_panel.SuspendLayout();
             this.IO_G.SuspendLayout();
             this.Map_G.SuspendLayout();
             this.G_Firmware.SuspendLayout();
@@ -924,6 +926,7 @@ namespace Matrix_Serial
             this.BN_LoadFile.TabIndex = 8;
             this.BN_LoadFile.TabStop = false;
             this.PW_toolTip.SetToolTip(this.BN_LoadFile, "Load EDID file");
+            this.BN_LoadFile.Click += new System.EventHandler(this.BN_LoadFile_Click);
             // 
             // EDIDProgress
             // 
@@ -982,13 +985,26 @@ namespace Matrix_Serial
             this.ViewEDID.TabIndex = 1;
             this.ViewEDID.TabStop = false;
             this.PW_toolTip.SetToolTip(this.ViewEDID, "View EDID");
+            this.ViewEDID.Click += new System.EventHandler(this.ViewEDID_Click);
             // 
             // ViewEDID_panel
             // 
+            this.ViewEDID_panel.Controls.Add(this.ViewEDID_Text);
             this.ViewEDID_panel.Location = new System.Drawing.Point(15, 58);
             this.ViewEDID_panel.Name = "ViewEDID_panel";
             this.ViewEDID_panel.Size = new System.Drawing.Size(695, 112);
             this.ViewEDID_panel.TabIndex = 2;
+            // 
+            // ViewEDID_Text
+            // 
+            this.ViewEDID_Text.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ViewEDID_Text.Location = new System.Drawing.Point(0, 0);
+            this.ViewEDID_Text.Multiline = true;
+            this.ViewEDID_Text.ReadOnly = true;
+            this.ViewEDID_Text.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.ViewEDID_Text.Name = "ViewEDID_Text";
+            this.ViewEDID_Text.Size = new System.Drawing.Size(695, 112);
+            this.ViewEDID_Text.TabIndex = 0;
             // 
             // tabPage4
             // 
@@ -1753,6 +1769,7 @@ namespace Matrix_Serial
             this.UpdateIO.TabIndex = 1;
             this.UpdateIO.Text = "Update";
             this.UpdateIO.UseVisualStyleBackColor = true;
+            this.UpdateIO.Click += new System.EventHandler(this.UpdateIO_Click);
             // 
             // Status_T
             // 
@@ -1797,6 +1814,8 @@ namespace Matrix_Serial
             this.Map_G.PerformLayout();
             this.IO_G.ResumeLayout(false);
             this.IO_G.PerformLayout();
+            this.ViewEDID_panel.ResumeLayout(false);
+            this.ViewEDID_panel.PerformLayout();
             this.G_ViewEDID.ResumeLayout(false);
             this.LearnEDID_G.ResumeLayout(false);
             this.LearnEDID_G.PerformLayout();
@@ -1833,5 +1852,7 @@ namespace Matrix_Serial
         }
 
         #endregion
+
+        private System.Windows.Forms.TextBox ViewEDID_Text;
     }
 }
