@@ -376,10 +376,10 @@ namespace Matrix_Serial
                     if (DialogResult.Yes == MessageBox.Show("Current device type is not same as your choice.\r\nDo you want select other devicetype?", "Warning Message", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
                         //Return to login form
                         AutoDisconnect();
+                        Invoke(new MethodInvoker(Close));
                         LoginThread = new Thread(new ThreadStart(MainControlThread));
                         LoginThread.SetApartmentState(ApartmentState.STA);
                         LoginThread.Start();
-                        Close();
                     }
                     return false;
                 }

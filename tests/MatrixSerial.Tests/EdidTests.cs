@@ -54,66 +54,75 @@ namespace MatrixSerial.Tests
         [Fact]
         public void ViewEdidShowsTheReportOfTheChosenFile()
         {
-            string path = Path.GetTempFileName();
-            File.WriteAllBytes(path, Edid());
-            Matrix matrix = new Matrix(0x5588);
-            matrix.Show();
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(() =>
             {
-                dialogs.FileDialog = Ui.Get<OpenFileDialog>(matrix, "openEDIDFile");
-                dialogs.File = path;
-                Ui.Click(matrix, "BN_LoadFile_Click", "BN_LoadFile");
-            }
-            Assert.Equal(path, Ui.Get<TextBox>(matrix, "EDIDFilePath").Text);
-            ComboBox source = Ui.Get<ComboBox>(matrix, "ViewEDIDSel");
-            source.SelectedIndex = source.Items.Count - 1;
-            Ui.Click(matrix, "ViewEDID_Click", "ViewEDID");
-            string report = Ui.Get<TextBox>(matrix, "ViewEDID_Text").Text;
-            Assert.Contains("Manufacturer ID: ABC", report);
-            Assert.Contains("Monitor name : TESTMON", report);
-            matrix.Close();
-            File.Delete(path);
+                string path = Path.GetTempFileName();
+                File.WriteAllBytes(path, Edid());
+                Matrix matrix = new Matrix(0x5588);
+                Ui.Show(matrix);
+                using (Dialogs dialogs = new Dialogs())
+                {
+                    dialogs.FileDialog = Ui.Get<OpenFileDialog>(matrix, "openEDIDFile");
+                    dialogs.File = path;
+                    Ui.Click(matrix, "BN_LoadFile_Click", "BN_LoadFile");
+                }
+                Assert.Equal(path, Ui.Get<TextBox>(matrix, "EDIDFilePath").Text);
+                ComboBox source = Ui.Get<ComboBox>(matrix, "ViewEDIDSel");
+                source.SelectedIndex = source.Items.Count - 1;
+                Ui.Click(matrix, "ViewEDID_Click", "ViewEDID");
+                string report = Ui.Get<TextBox>(matrix, "ViewEDID_Text").Text;
+                Assert.Contains("Manufacturer ID: ABC", report);
+                Assert.Contains("Monitor name : TESTMON", report);
+                matrix.Close();
+                File.Delete(path);
+            });
         }
 
         [Fact]
         public void ParserReportsTimingsDescriptorsAndCeaDataBlocks()
         {
-            string report = new EDIDParserClass().EDIDParser(Edid());
-            Assert.DoesNotContain("checksum", report);
-            foreach (string part in new[] {
-                "Manufacturer ID: ABC", "800x600@60 Hz", "1024x768@60 Hz", "Resolution : 1280 x 800@60",
-                "Pixel Clock : 148.50 MHZ", "Horizontal Active : 1920 pixels", "Horizontal Blanking : 280 pixels",
-                "Vertical Active : 1080 pixels", "Vertical Blanking : 45 lines", "Horizontal Sync Offset : 88 pixels",
-                "Horizontal Pulse Width : 44 pixels", "Vertical Sync Offset : 4 pixels", "Vertical Pulse Width : 5 pixels",
-                "Horizontal Size : 509 mm", "Vertical Size : 286 mm", "Monitor name : TESTMON",
-                "(Prefered)1920x1080p@59.94(60)Hz", "1280x720p@59.94(60)Hz", "640x480p@59.94(60)Hz",
-                "LPCM 2 channels", " 8-bit-per-channel color depth", "10-bit-per-channel deep color",
-                "12-bit-per-channel deep color", "Pixel Clock : 74.25 MHZ", "Horizontal Active : 1280 pixels" })
+            Ui.Run(() =>
             {
-                Assert.Contains(part, report);
-            }
-            Assert.DoesNotContain("16-bit-per-channel", report);
+                string report = new EDIDParserClass().EDIDParser(Edid());
+                Assert.DoesNotContain("checksum", report);
+                foreach (string part in new[] {
+                    "Manufacturer ID: ABC", "800x600@60 Hz", "1024x768@60 Hz", "Resolution : 1280 x 800@60",
+                    "Pixel Clock : 148.50 MHZ", "Horizontal Active : 1920 pixels", "Horizontal Blanking : 280 pixels",
+                    "Vertical Active : 1080 pixels", "Vertical Blanking : 45 lines", "Horizontal Sync Offset : 88 pixels",
+                    "Horizontal Pulse Width : 44 pixels", "Vertical Sync Offset : 4 pixels", "Vertical Pulse Width : 5 pixels",
+                    "Horizontal Size : 509 mm", "Vertical Size : 286 mm", "Monitor name : TESTMON",
+                    "(Prefered)1920x1080p@59.94(60)Hz", "1280x720p@59.94(60)Hz", "640x480p@59.94(60)Hz",
+                    "LPCM 2 channels", " 8-bit-per-channel color depth", "10-bit-per-channel deep color",
+                    "12-bit-per-channel deep color", "Pixel Clock : 74.25 MHZ", "Horizontal Active : 1280 pixels" })
+                {
+                    Assert.Contains(part, report);
+                }
+                Assert.DoesNotContain("16-bit-per-channel", report);
+            });
         }
 
         [Fact]
         public void ParserRejectsAWrongHeaderAnEmptyBodyAndNotesAWrongChecksum()
         {
-            byte[] e = Edid();
-            e[3] = 0x00;
-            Assert.Equal("error edid format", new EDIDParserClass().EDIDParser(e));
-            e = Edid();
-            e[0] = 0x01;
-            Assert.Equal("error EDID format", new EDIDParserClass().EDIDParser(e));
-            e = Edid();
-            for (int i = 8; i < 256; i++)
-                e[i] = 0xFF;
-            Assert.Equal("EDID is empty!", new EDIDParserClass().EDIDParser(e));
-            e = Edid();
-            e[127]++;
-            Assert.StartsWith("Note:  The EDID checksum", new EDIDParserClass().EDIDParser(e));
-            e = Edid();
-            e[255]++;
-            Assert.StartsWith("Note:  The EDID checksum", new EDIDParserClass().EDIDParser(e));
+            Ui.Run(() =>
+            {
+                byte[] e = Edid();
+                e[3] = 0x00;
+                Assert.Equal("error edid format", new EDIDParserClass().EDIDParser(e));
+                e = Edid();
+                e[0] = 0x01;
+                Assert.Equal("error EDID format", new EDIDParserClass().EDIDParser(e));
+                e = Edid();
+                for (int i = 8; i < 256; i++)
+                    e[i] = 0xFF;
+                Assert.Equal("EDID is empty!", new EDIDParserClass().EDIDParser(e));
+                e = Edid();
+                e[127]++;
+                Assert.StartsWith("Note:  The EDID checksum", new EDIDParserClass().EDIDParser(e));
+                e = Edid();
+                e[255]++;
+                Assert.StartsWith("Note:  The EDID checksum", new EDIDParserClass().EDIDParser(e));
+            });
         }
     }
 }

@@ -12,32 +12,35 @@ namespace MatrixSerial.Tests
         [InlineData("Device5544", 0x5544, false, "G_Firmware2", 6)]
         public void LoginOpensMatrixWithTheLayoutOfTheChosenType(string choice, int type, bool eightOutputs, string firmwareGroup, int allSources)
         {
-            Login login = new Login();
-            login.Show();
-            Ui.Get<RadioButton>(login, choice).Checked = true;
-            Form opened = null;
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(() =>
             {
-                dialogs.OnForm = f =>
+                Login login = new Login();
+                Ui.Show(login);
+                Ui.Get<RadioButton>(login, choice).Checked = true;
+                Form opened = null;
+                using (Dialogs dialogs = new Dialogs())
                 {
-                    if (f is Matrix && opened == null)
+                    dialogs.OnForm = f =>
                     {
-                        opened = f;
-                        Assert.Equal(type, Ui.Get<int>(f, "DeviceID"));
-                        TabControl tabs = Ui.Get<TabControl>(f, "tabControl1");
-                        tabs.SelectedIndex = tabs.TabCount - 1;
-                        Assert.True(Ui.Get<Control>(f, firmwareGroup).Visible);
-                        for (int i = tabs.TabCount - 2; i >= 0; i--)
-                            tabs.SelectedIndex = i;
-                        Assert.Equal(eightOutputs, Ui.Get<Control>(f, "SrcSel8").Visible);
-                        Assert.Equal(allSources, Ui.Get<ComboBox>(f, "SrcSelAll").Items.Count);
-                        f.Close();
-                    }
-                };
-                Ui.Click(login, "BN_OK_Click", "BN_OK");
-            }
-            Assert.NotNull(opened);
-            Assert.True(login.IsDisposed);
+                        if (f is Matrix && opened == null)
+                        {
+                            opened = f;
+                            Assert.Equal(type, Ui.Get<int>(f, "DeviceID"));
+                            TabControl tabs = Ui.Get<TabControl>(f, "tabControl1");
+                            tabs.SelectedIndex = tabs.TabCount - 1;
+                            Assert.True(Ui.Get<Control>(f, firmwareGroup).Visible);
+                            for (int i = tabs.TabCount - 2; i >= 0; i--)
+                                tabs.SelectedIndex = i;
+                            Assert.Equal(eightOutputs, Ui.Get<Control>(f, "SrcSel8").Visible);
+                            Assert.Equal(allSources, Ui.Get<ComboBox>(f, "SrcSelAll").Items.Count);
+                            f.Close();
+                        }
+                    };
+                    Ui.Click(login, "BN_OK_Click", "BN_OK");
+                }
+                Assert.NotNull(opened);
+                Assert.True(login.IsDisposed);
+            });
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -47,6 +48,53 @@ namespace MatrixSerial.Tests
             Call(form, handler, Get<object>(form, sender), EventArgs.Empty);
         }
 
+        /// <summary>Shows the form with the mouse pointer parked in the screen's far corner, away
+        /// from any control that reacts to the mouse entering it.</summary>
+        public static void Show(Form form)
+        {
+            Cursor.Position = new System.Drawing.Point(Screen.PrimaryScreen.Bounds.Right - 1, Screen.PrimaryScreen.Bounds.Bottom - 1);
+            form.Show();
+        }
+
+        static Control marshal;
+
+        /// <summary>
+        /// Runs a test on the one thread that runs every form of the test run, as the program
+        /// runs all of its windows on one thread.
+        /// </summary>
+        public static void Run(Action test)
+        {
+            if (marshal == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread thread = new Thread(() =>
+                {
+                    marshal = new Control();
+                    marshal.CreateControl();
+                    ready.Set();
+                    Application.Run();
+                });
+                thread.IsBackground = true;
+                thread.SetApartmentState(ApartmentState.STA);
+                thread.Start();
+                ready.WaitOne();
+            }
+            Exception error = null;
+            marshal.Invoke((MethodInvoker)(() =>
+            {
+                try
+                {
+                    test();
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
+            }));
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
         public static bool WaitFor(Func<bool> done, int ms = 15000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -79,6 +127,7 @@ namespace MatrixSerial.Tests
         public string File;
         public Action<Form> OnForm;
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        readonly HashSet<Form> answered = new HashSet<Form>();
 
         public Dialogs()
         {
@@ -95,8 +144,13 @@ namespace MatrixSerial.Tests
                     continue;
                 if (f.GetType().Name == "MessageBoxForm")
                 {
-                    Messages.Add(Ui.Get<string>(f, "msgbox_text"));
-                    f.DialogResult = Answer;
+                    if (answered.Add(f))
+                    {
+                        Messages.Add(Ui.Get<string>(f, "msgbox_text"));
+                        Form box = f;
+                        DialogResult answer = Answer;
+                        box.BeginInvoke((MethodInvoker)(() => box.DialogResult = answer));
+                    }
                 }
                 else if (FileDialog != null && f == Ui.Get<Form>(FileDialog, "form"))
                 {
