@@ -98,6 +98,21 @@ class Device:
             pos += data[pos]
 
 
+def take_frame(buf):
+    """Takes one whole frame off the front of buf, dropping bytes until a frame starts there;
+    None while more bytes are needed."""
+    while len(buf) >= 3:
+        if buf[1:3] != b"MX" or buf[0] < 10:
+            del buf[0]
+            continue
+        if len(buf) < buf[0]:
+            return None
+        frame = bytes(buf[:buf[0]])
+        del buf[:buf[0]]
+        return frame
+    return None
+
+
 class Serial:
     """The pty side: matrix frames at 9600, '%FW..' lines, the boot loader at 57600."""
 
@@ -156,15 +171,9 @@ class Serial:
                 del buf[:end + 1]
                 self.send(b"%FWOK")
                 continue
-            if len(buf) < 3:
+            frame = take_frame(buf)
+            if frame is None:
                 return
-            if buf[1:3] != b"MX" or buf[0] < 10:
-                del buf[0]
-                continue
-            if len(buf) < buf[0]:
-                return
-            frame = bytes(buf[:buf[0]])
-            del buf[:buf[0]]
             if len(frame) == 11 and frame[8] == 0x47 and frame[9] in (0xF3, 0xF4):
                 self.names_sub = frame[9]
                 continue
@@ -220,16 +229,11 @@ class Client:
         self.buf = bytearray()
 
     def feed(self, data):
-        buf = self.buf
-        buf += data
-        while len(buf) >= 3:
-            if buf[1:3] != b"MX" or buf[0] < 10:
-                del buf[0]
-                continue
-            if len(buf) < buf[0]:
+        self.buf += data
+        while True:
+            frame = take_frame(self.buf)
+            if frame is None:
                 return
-            frame = bytes(buf[:buf[0]])
-            del buf[:buf[0]]
             reply = self.device.handle(frame, tcp=True)
             if reply and not silent:
                 self.sock.sendall(reply)

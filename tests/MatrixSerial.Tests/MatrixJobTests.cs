@@ -28,6 +28,13 @@ namespace MatrixSerial.Tests
             Assert.True(Ui.WaitFor(() => Ui.Get<Label>(matrix, "ConnectStatus").Text == "Connected", 40000));
         }
 
+        internal static Matrix Connected(int type, bool rs232)
+        {
+            Matrix matrix = Open(type);
+            Connect(matrix, rs232);
+            return matrix;
+        }
+
         internal static string Status(Matrix matrix)
         {
             return Ui.Get<Label>(matrix, "CmdFeedback").Text;
@@ -64,8 +71,7 @@ namespace MatrixSerial.Tests
                 using (Device device = new Device(type))
                 using (Dialogs dialogs = new Dialogs())
                 {
-                    Matrix matrix = Open(type);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(type, true);
                     Assert.Equal("In2", Ui.Get<TextBox>(matrix, "Name_I2").Text);
                     Assert.Equal("Out3", Ui.Get<Label>(matrix, "OutputSel3").Text);
                     Assert.Equal("In4", Combo(matrix, "SrcSel1").Items[3]);
@@ -111,8 +117,7 @@ namespace MatrixSerial.Tests
             {
                 using (new Device(0x5588))
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(0x5588, true);
                     Ui.Click(matrix, "RS_RJ", "RS232");
                     Assert.False(Ui.Get<SerialPort>(matrix, "m_ConnectPort").IsOpen);
                     Assert.Equal(PowerOff, Pixel(matrix, "PowerLed"));
@@ -157,8 +162,7 @@ namespace MatrixSerial.Tests
             {
                 using (new Device(0x5588))
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(0x5588, true);
                     Choose(matrix, "SrcSel2", 4);
                     Assert.True(WaitStatus(matrix, "Output 2 switch to Src 5"));
                     Choose(matrix, "SrcSel3", 8);
@@ -176,8 +180,7 @@ namespace MatrixSerial.Tests
             {
                 using (new Device(0x5588))
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(0x5588, true);
                     Choose(matrix, "SrcSelAll", 2);
                     Assert.True(WaitStatus(matrix, "Switch all port successful"));
                     Assert.Equal(new byte[] { 3, 3, 3, 3, 3, 3, 3, 3 }, Device.Routing());
@@ -197,8 +200,7 @@ namespace MatrixSerial.Tests
                 using (new Device(0x5588))
                 using (new Dialogs())
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, rs232);
+                    Matrix matrix = Connected(0x5588, rs232);
                     Ui.Click(matrix, "PowerLed_Click", "PowerLed");
                     Assert.Equal("Power off", Status(matrix));
                     Assert.Equal(PowerOff, Pixel(matrix, "PowerLed"));
@@ -220,8 +222,7 @@ namespace MatrixSerial.Tests
                 using (new Device(0x5588))
                 using (new Dialogs())
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(0x5588, true);
                     Ui.Click(matrix, "SM_BN_Click", "SM_BN");
                     Assert.Equal("Select one mapping index,please.", Status(matrix));
                     Choose(matrix, "SrcSel1", 5);
@@ -248,8 +249,7 @@ namespace MatrixSerial.Tests
             {
                 using (new Device(0x5588))
                 {
-                    Matrix matrix = Open(0x5588);
-                    Connect(matrix, true);
+                    Matrix matrix = Connected(0x5588, true);
                     Ui.Get<TextBox>(matrix, "Name_O5").Text = "local";
                     Ui.Click(matrix, "PB_Read_IO_Click", "PB_Read_IO");
                     Assert.True(WaitStatus(matrix, "Load Completed!"));
@@ -271,8 +271,7 @@ namespace MatrixSerial.Tests
                 using (new Device(type))
                 using (new Dialogs())
                 {
-                    Matrix matrix = Open(type);
-                    Connect(matrix, rs232);
+                    Matrix matrix = Connected(type, rs232);
                     Ui.Get<TextBox>(matrix, "Name_I2").Text = "DVD";
                     Ui.Get<TextBox>(matrix, "Name_O4").Text = "TV";
                     Ui.Click(matrix, "PB_Save_IO_Click", "PB_Save_IO");
@@ -300,8 +299,7 @@ namespace MatrixSerial.Tests
                 using (new Device(type))
                 using (new Dialogs())
                 {
-                    Matrix matrix = Open(type);
-                    Connect(matrix, rs232);
+                    Matrix matrix = Connected(type, rs232);
                     Ui.Get<TextBox>(matrix, "Name_M2").Text = "Movie";
                     Ui.Click(matrix, "PB_Save_Map_Click", "PB_Save_Map");
                     Assert.Equal("Completed", Status(matrix));

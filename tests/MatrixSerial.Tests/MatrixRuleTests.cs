@@ -36,8 +36,7 @@ namespace MatrixSerial.Tests
                 using (Device device = new Device(0x5588))
                 using (new Dialogs())
                 {
-                    Matrix matrix = MatrixJobTests.Open(0x5588);
-                    MatrixJobTests.Connect(matrix, true);
+                    Matrix matrix = MatrixJobTests.Connected(0x5588, true);
                     Ui.Get<System.Windows.Forms.Timer>(matrix, "thread_Connect").Enabled = false;
                     device.Signal("USR1");
                     Ui.Get<ComboBox>(matrix, "SrcSel1").SelectedIndex = 2;
