@@ -161,23 +161,27 @@ namespace MatrixSerial.Tests
         [Theory]
         [InlineData(true)]
         [InlineData(false)]
-        public void StartWritesTheCheckedBankThroughTheBootLoader(bool intelHex)
+        public void StartWritesTheCheckedBanksThroughTheBootLoader(bool intelHex)
         {
             Ui.Run(() =>
             {
                 byte[] image = Image(3000);
+                byte[] bank1 = Image(65 * 512);
                 string file = intelHex ? TempFile("fw.hex", Encoding.ASCII.GetBytes(Hex(image))) : TempFile("fw.bin", image);
+                string file1 = intelHex ? TempFile("fw.h01", Encoding.ASCII.GetBytes(Hex(bank1))) : TempFile("fw.bin", bank1);
                 using (new Device(0x5544))
                 using (new Dialogs())
                 {
                     Matrix matrix = MatrixJobTests.Open(0x5544);
                     ISP_GUI isp = OpenDialog(matrix, file);
+                    Ui.Get<TextBox>(isp, "FilePath1_L").Text = file1;
+                    Ui.Get<CheckBox>(isp, "CB_BANK1").Checked = true;
                     Ui.Click(isp, "Start_Click", "Start");
                     Assert.True(WaitFinished(isp));
                     Assert.Equal("STUB BL 1.00", Ui.Get<TextBox>(isp, "FW_Version").Text.TrimEnd('\0'));
                     ProgressBar bar = Ui.Get<ProgressBar>(isp, "FW_ProgressBar");
-                    Assert.Equal(6, bar.Maximum);
-                    Assert.Equal(6, bar.Value);
+                    Assert.Equal(66, bar.Maximum);
+                    Assert.Equal(66, bar.Value);
                     Assert.Equal("IN1", Ui.Get<Label>(isp, "label1").Text);
                     isp.Close();
                     matrix.Close();
