@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 namespace Matrix_Serial
@@ -28,6 +29,13 @@ namespace Matrix_Serial
             Matrix MatrixForm = new Matrix(DeviceType);
             MatrixForm.ShowDialog();
             MatrixForm.Dispose();
+            //Under Mono the BackgroundWorker reports of every window thread come to this first one:
+            //keep handling them until the start window reopened after the device-type warning has ended.
+            while (MatrixForm.LoginThread != null && MatrixForm.LoginThread.ThreadState != ThreadState.Stopped)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
             Close();
         }
     }

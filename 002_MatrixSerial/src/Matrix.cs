@@ -31,7 +31,7 @@ namespace Matrix_Serial
         private bool Connect_Detect = true;
         private const int CheckConnectionInterval = 8000;
         //Login Thread
-        private Thread LoginThread;
+        internal Thread LoginThread;
 
         //Active Port Tx receive
         private ConnectorTool.SerialConnector C_Port;
@@ -376,9 +376,9 @@ namespace Matrix_Serial
                     if (DialogResult.Yes == MessageBox.Show("Current device type is not same as your choice.\r\nDo you want select other devicetype?", "Warning Message", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation)) {
                         //Return to login form
                         AutoDisconnect();
-                        Invoke(new MethodInvoker(Close));
                         LoginThread = new Thread(new ThreadStart(MainControlThread));
                         LoginThread.SetApartmentState(ApartmentState.STA);
+                        Invoke(new MethodInvoker(Close));
                         LoginThread.Start();
                     }
                     return false;
