@@ -202,6 +202,9 @@ namespace Matrix_Serial
             }
         }
         private void Matrix_Load(object sender, EventArgs e) {
+            //Under Mono a control without a handle answers InvokeRequired false on every thread;
+            //creating them all here lets the worker threads hand the hidden tabs' controls to this thread too
+            CreateHandles(this);
             ComSel.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames()); //Get Port
             if (ComSel.Items.Count != 0) {
                 ComSel.SelectedIndex = 0;
@@ -214,6 +217,13 @@ namespace Matrix_Serial
             ViewEDIDSel.SelectedIndex = 0;
             RecallMapSel.SelectedIndex = -1;
             SaveMapSel.SelectedIndex = -1;
+        }
+        private void CreateHandles(Control Parent) {
+            foreach (Control Child in Parent.Controls) {
+                if (Child.Handle != IntPtr.Zero) {
+                    CreateHandles(Child);
+                }
+            }
         }
 
         //RS232 handle
