@@ -394,7 +394,7 @@ namespace RalroNor
                         p.m_Port.ClosePort();
                         return;
                     }
-                    else if (Data == 1)
+                    else if (Data == 1 && i < 128)  //the last page (Addr 254) ends the read as a blank one does
                     {
                         Array.Resize<byte>(ref RollbackFirmwareBuffer, currentFwReadIndex + 512);
                         Array.Copy(VerifyBuf, 0, RollbackFirmwareBuffer, currentFwReadIndex, 512);
@@ -437,7 +437,7 @@ namespace RalroNor
                 Num = (int)(p.m_Len1 / 512);    //烧录总数
                 p.SetProgressBarMaxNum(Num);
                 p.SetBarValue(0);
-                p.SetStatusInfo("Bank 1 programming...");
+                p.SetStatusInfo("Bank 1 verify...");
                 Bank_Index = 1;//烧录第二页
 
                 if (!BootConnect(Bank_Index))
@@ -452,7 +452,7 @@ namespace RalroNor
                     if (p.AbortFlag)
                     {
                         p.SetStartBn(true);
-                        p.SetStatusInfo("Stop update processing");
+                        p.SetStatusInfo("Stop verify processing");
                         p.m_Port.ClosePort();
                         return;
                     }
@@ -464,17 +464,27 @@ namespace RalroNor
                         p.m_Port.ClosePort();
                         return;
                     }
-                    if (!Bank1_Write(i))
+                    if (Bank0_Read(Addr) == 0)
                     {
                         p.SetStartBn(true);
-                        p.SetStatusInfo("Write flash failed!");
+                        p.SetStatusInfo("Read flash failed!");
                         p.m_Port.ClosePort();
                         return;
                     }
-                    p.SetStatusInfo("Bank 1 programming " + ((i * 100) / Num).ToString() + "%...");
+                    for (int j = 0; j < 512; j++)
+                    {
+                        if (VerifyBuf[j] != p.m_pBuf_Analysis1[i * 512 + j])
+                        {
+                            p.SetStartBn(true);
+                            p.SetStatusInfo("Bank 1 verify failed!");
+                            p.m_Port.ClosePort();
+                            return;
+                        }
+                    }
+                    p.SetStatusInfo("Bank 1 verify " + ((i * 100) / Num).ToString() + "%...");
                     p.SetBarValue(i); ;
                 }
-                p.SetStatusInfo("Bank 1 programming 100%...");
+                p.SetStatusInfo("Bank 1 verify 100%...");
                 p.SetBarValue(Num);
             }
 

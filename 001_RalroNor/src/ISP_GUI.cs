@@ -241,7 +241,7 @@ namespace RalroNor
         {
             long i = 0;
             int j = 0;
-            byte[] Buf = new byte[len * 2];
+            byte[] Buf = new byte[len * 2 + 1];
 
             for (i = 0; i < len; i++)
             {
@@ -327,8 +327,8 @@ namespace RalroNor
 
         public delegate void SetButtonEnable(bool Enable);
         /// <summary>
-        /// Start_Click and button1_Click turn the button off before starting a worker so that a
-        /// second one can't start on the same shared buffers.
+        /// Start_Click and button1_Click turn the Start and verify buttons off before starting a
+        /// worker so that a second one can't start on the same shared buffers.
         /// </summary>
         public void SetStartBn(bool Enable)
         {
@@ -339,6 +339,7 @@ namespace RalroNor
                 return;
             }
             Start.Enabled = Enable;
+            button1.Enabled = Enable;
         }
         #endregion
 
@@ -434,7 +435,7 @@ namespace RalroNor
             }
             if (CB_BANK0.Checked)
             {
-                using (FileStream fs = new FileStream(FilePath_L.Text, System.IO.FileMode.Open))
+                using (FileStream fs = new FileStream(FilePath_L.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     this.m_Len = fs.Length;
                     if (m_pBuf != null)
@@ -475,7 +476,7 @@ namespace RalroNor
             {
                 // Same load, convert and pad steps as bank 0, with its own length and image
                 // fields.
-                using (FileStream fs = new FileStream(FilePath1_L.Text, System.IO.FileMode.Open))
+                using (FileStream fs = new FileStream(FilePath1_L.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     this.m_Len1 = fs.Length;
                     if (m_pBuf != null)
@@ -509,7 +510,7 @@ namespace RalroNor
             if (CB_BANK2.Checked)
             {
                 // Same steps again for bank 2.
-                using (FileStream fs = new FileStream(FilePath2_L.Text, System.IO.FileMode.Open))
+                using (FileStream fs = new FileStream(FilePath2_L.Text, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     this.m_Len2 = fs.Length;
                     if (m_pBuf != null)
@@ -569,7 +570,7 @@ namespace RalroNor
             {
                 // The file is opened only to read its length; a file of 256 bytes or less draws a
                 // warning but is still kept.
-                using (System.IO.FileStream fs = new FileStream(OpenFWFile.FileName, System.IO.FileMode.Open))
+                using (System.IO.FileStream fs = new FileStream(OpenFWFile.FileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
                 {
                     FilePath_L.Text = OpenFWFile.FileName;
 
@@ -631,7 +632,7 @@ namespace RalroNor
                 {
                     // Opening the stream throws if the file can't be opened, so the path is shown
                     // only after the open succeeds.
-                    using (FileStream fs2 = new FileStream(file, FileMode.Open))
+                    using (FileStream fs2 = new FileStream(file, FileMode.Open, FileAccess.Read))
                     {
                         FilePath_L.Text = file;
                         fs2.Close();
@@ -639,7 +640,7 @@ namespace RalroNor
                 }
                 else if (ex == ".h00" || ex == ".H00")
                 {
-                    using (FileStream fs2 = new FileStream(file, FileMode.Open))
+                    using (FileStream fs2 = new FileStream(file, FileMode.Open, FileAccess.Read))
                     {
                         FilePath_L.Text = file;
                         fs2.Close();
@@ -647,7 +648,7 @@ namespace RalroNor
                 }
                 if (ex == ".h01" || ex == ".H01")
                 {
-                    using (FileStream fs2 = new FileStream(file, FileMode.Open))
+                    using (FileStream fs2 = new FileStream(file, FileMode.Open, FileAccess.Read))
                     {
                         CB_BANK1.Checked = true;
                         FilePath1_L.Text = file;
@@ -656,7 +657,7 @@ namespace RalroNor
                 }
                 if (ex == ".h02" || ex == ".H02")
                 {
-                    using (FileStream fs2 = new FileStream(file, FileMode.Open))
+                    using (FileStream fs2 = new FileStream(file, FileMode.Open, FileAccess.Read))
                     {
                         CB_BANK2.Checked = true;
                         FilePath2_L.Text = file;

@@ -176,7 +176,8 @@ namespace MatrixSerial.Tests
                     ISP_GUI isp = OpenDialog(matrix, file);
                     Ui.Get<TextBox>(isp, "FilePath1_L").Text = file1;
                     Ui.Get<CheckBox>(isp, "CB_BANK1").Checked = true;
-                    Ui.Click(isp, "Start_Click", "Start");
+                    using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                        Ui.Click(isp, "Start_Click", "Start");
                     Assert.True(WaitFinished(isp));
                     Assert.Equal("STUB BL 1.00", Ui.Get<TextBox>(isp, "FW_Version").Text.TrimEnd('\0'));
                     ProgressBar bar = Ui.Get<ProgressBar>(isp, "FW_ProgressBar");
@@ -210,7 +211,7 @@ namespace MatrixSerial.Tests
         }
 
         [Fact]
-        public void AbortStopsARun()
+        public void AbortStopsARunAndVerifyFindsTheBank1ItLeftUnwritten()
         {
             Ui.Run(() =>
             {
@@ -219,11 +220,18 @@ namespace MatrixSerial.Tests
                 {
                     Matrix matrix = MatrixJobTests.Open(0x5544);
                     ISP_GUI isp = OpenDialog(matrix, TempFile("fw.bin", Image(40 * 512)));
+                    Ui.Get<TextBox>(isp, "FilePath1_L").Text = TempFile("fw.bin", Image(65 * 512));
+                    Ui.Get<CheckBox>(isp, "CB_BANK1").Checked = true;
                     Ui.Click(isp, "Start_Click", "Start");
                     Assert.True(Ui.WaitFor(() => Status(isp).StartsWith("Bank 0 programming 1")));
+                    Assert.False(Ui.Get<Button>(isp, "button1").Enabled);
                     Ui.Click(isp, "Abort_Click", "Abort");
                     Assert.True(Ui.WaitFor(() => Status(isp) == "Stop update processing"));
                     Assert.True(Ui.Get<Button>(isp, "Start").Enabled);
+                    Ui.Get<CheckBox>(isp, "CB_BANK0").Checked = false;
+                    Ui.Click(isp, "button1_Click", "button1");
+                    Assert.True(Ui.WaitFor(() => Status(isp) == "Bank 1 verify failed!"));
+                    Assert.True(Ui.Get<Button>(isp, "button1").Enabled);
                     isp.Close();
                     matrix.Close();
                 }
@@ -343,6 +351,9 @@ namespace MatrixSerial.Tests
                 byte[] escaped = { 0x01, 0x04, 0x02, 0x0F, 0x05, 0, 0, 0, 0, 0 };
                 Assert.Equal(9, isp.appendEscaped(escaped, 5));
                 Assert.Equal(new byte[] { 0x01, 0x05, 0x04, 0x02, 0x05, 0x0F, 0x05, 0x05, 0x04, 0 }, escaped);
+                escaped = new byte[] { 0x04, 0, 0 };
+                Assert.Equal(3, isp.appendEscaped(escaped, 1));
+                Assert.Equal(new byte[] { 0x05, 0x04, 0x04 }, escaped);
             });
         }
     }
