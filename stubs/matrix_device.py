@@ -174,7 +174,9 @@ class Serial:
             frame = take_frame(buf)
             if frame is None:
                 return
-            if len(frame) == 11 and frame[8] == 0x47 and frame[9] in (0xF3, 0xF4):
+            # a 4x4 names header is taken only when its last byte is its checksum
+            if len(frame) == 11 and frame[8] == 0x47 and frame[9] in (0xF3, 0xF4) \
+                    and frame[10] == sum(frame[:10]) & 0xFF:
                 self.names_sub = frame[9]
                 continue
             self.send(self.device.handle(frame, tcp=False))

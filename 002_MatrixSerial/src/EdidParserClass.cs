@@ -188,7 +188,7 @@ namespace Matrix_Serial
             /*EXTEN. FLAG = 0 - No Extension Blocks - no further data (0)*/
             if (edidDataString[iStart] != 0x01)
             {
-                return result;
+                return result + "\r\n" + Timing + "\r\n";
             }
 
             /*TOTAL # of 128-byte EDID Extension Blocks = 1 to 255 (typically, 
@@ -198,7 +198,7 @@ namespace Matrix_Serial
             /*Tag = 2 for CEA Timing Extensions*/
             if (edidDataString[iStart] != 0x02)
             {
-                return result;
+                return result + "\r\n" + Timing + "\r\n";
             }
 
 
@@ -214,7 +214,7 @@ namespace Matrix_Serial
             iStart++;
             if (n1 == 0 || n1 == 0xff)
             {
-                return result;
+                return result + "\r\n" + Timing + "\r\n";
             }
             if (n1 > 4 && n1 < 124)
             {
@@ -247,7 +247,7 @@ namespace Matrix_Serial
             UInt32 n2 = 0;
             UInt32 n3 = 0;
             result += "\r\nPrefered Timing Descriptor :\r\n";
-            if ((edidDataString[i] != 0x00) && (edidDataString[i + 1] != 0x00))
+            if ((edidDataString[i] != 0x00) || (edidDataString[i + 1] != 0x00))
             {
 
                 n1 = (UInt32)(edidDataString[i + 1] * 256 + edidDataString[i]);
@@ -274,10 +274,10 @@ namespace Matrix_Serial
                 n1 = (UInt32)(((edidDataString[i + 3] & 0x30) >> 4) * 256 + edidDataString[i + 1]);
                 temp = string.Format("Horizontal Pulse Width : {0:D} pixels\r\n", n1);
                 result += temp;
-                n1 = (UInt32)(((edidDataString[i + 3] & 0x0C) >> 2) * 256 + ((edidDataString[i + 2] & 0xf0) >> 4));
+                n1 = (UInt32)(((edidDataString[i + 3] & 0x0C) >> 2) * 16 + ((edidDataString[i + 2] & 0xf0) >> 4));
                 temp = string.Format("Vertical Sync Offset : {0:D} pixels\r\n", n1);
                 result += temp;
-                n1 = (UInt32)((edidDataString[i + 3] & 0x03) * 256 + ((edidDataString[i + 2] & 0x0f) >> 0));
+                n1 = (UInt32)((edidDataString[i + 3] & 0x03) * 16 + ((edidDataString[i + 2] & 0x0f) >> 0));
                 temp = string.Format("Vertical Pulse Width : {0:D} pixels\r\n", n1);
                 result += temp;
                 i += 4;
@@ -373,7 +373,7 @@ namespace Matrix_Serial
                                 switch (iAFCode)
                                 {
                                     case 0:
-                                        i += 3;
+                                        i++;
                                         break;
                                     case 1:
                                         if (((edidDataString[i] & 0x07) == 0x05) || ((edidDataString[i] & 0x07) == 0x07))
@@ -767,10 +767,10 @@ namespace Matrix_Serial
                                         result += "1920x1080p@100Hz\r\n";
                                         break;
                                     case 65:
-                                        result += "1280x720p@25Hz\r\n";
+                                        result += "1280x720p@23.98/24Hz\r\n";
                                         break;
                                     case 66:
-                                        result += "1280x720p@23.98/24Hz\r\n";
+                                        result += "1280x720p@25Hz\r\n";
                                         break;
                                     case 67:
                                         result += "1280x720p@29.97/30Hz\r\n";
@@ -922,7 +922,7 @@ namespace Matrix_Serial
                             result += "**********Deep color Information**********\r\n";
                             if ((edidDataString[i + 5] & 0x08) != 0)
                             {
-                                result += " 8-bit-per-channel color depth\r\n";
+                                result += "YCbCr 4:4:4 in deep color modes\r\n";
                             }
                             if ((edidDataString[i + 5] & 0x10) != 0)
                             {

@@ -646,7 +646,8 @@ namespace Matrix_Serial
 
                 if (TmpIOName[0] != 0xaa)
                 {
-                    this.UseWaitCursor = false;
+                    FormCursorStatus(Cursors.Default);
+                    SetStatusInfo("Read timeout!");
                     IsBusy = false;
                     return;
                 }
@@ -840,6 +841,11 @@ namespace Matrix_Serial
                 {
                     Buff[0] = 11;
                     Buff[10] = 0;
+
+                    for (int i = 0; i < 10; i++)
+                    {
+                        Buff[10] += Buff[i];
+                    }
 
                     Index = 12;
                     for (int i = 17; i <= 32; i++)

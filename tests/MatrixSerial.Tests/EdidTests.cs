@@ -92,12 +92,16 @@ namespace MatrixSerial.Tests
                     "Horizontal Pulse Width : 44 pixels", "Vertical Sync Offset : 4 pixels", "Vertical Pulse Width : 5 pixels",
                     "Horizontal Size : 509 mm", "Vertical Size : 286 mm", "Monitor name : TESTMON",
                     "(Prefered)1920x1080p@59.94(60)Hz", "1280x720p@59.94(60)Hz", "640x480p@59.94(60)Hz",
-                    "LPCM 2 channels", " 8-bit-per-channel color depth", "10-bit-per-channel deep color",
+                    "LPCM 2 channels", "YCbCr 4:4:4 in deep color modes", "10-bit-per-channel deep color",
                     "12-bit-per-channel deep color", "Pixel Clock : 74.25 MHZ", "Horizontal Active : 1280 pixels" })
                 {
                     Assert.Contains(part, report);
                 }
                 Assert.DoesNotContain("16-bit-per-channel", report);
+                byte[] e = Edid();
+                e[126] = 0x00;
+                Checksum(e, 0);
+                Assert.Contains("1024x768@60 Hz", new EDIDParserClass().EDIDParser(e));
             });
         }
 
