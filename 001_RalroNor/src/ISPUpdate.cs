@@ -422,9 +422,6 @@ namespace RalroNor
 
                         break;
                     }
-
-                    if (i > 252)
-                        break;
                 }
                 #endregion Verify Code
 
