@@ -61,7 +61,7 @@ namespace RalroNor
             this.FW_Version = new System.Windows.Forms.TextBox();
             this.FileToolTip = new System.Windows.Forms.ToolTip(this.components);
             this.label1 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.Verify = new System.Windows.Forms.Button();
             this.Arm_Group.SuspendLayout();
             this.DropFilePanel.SuspendLayout();
             this.SuspendLayout();
@@ -112,7 +112,7 @@ namespace RalroNor
             // 
             this.DropFilePanel.AllowDrop = true;
             this.DropFilePanel.BackColor = System.Drawing.SystemColors.GradientInactiveCaption;
-            this.DropFilePanel.Controls.Add(this.button1);
+            this.DropFilePanel.Controls.Add(this.Verify);
             this.DropFilePanel.Controls.Add(this.radioButton10);
             this.DropFilePanel.Controls.Add(this.radioButton9);
             this.DropFilePanel.Controls.Add(this.radioButton8);
@@ -410,16 +410,16 @@ namespace RalroNor
             this.label1.Size = new System.Drawing.Size(0, 12);
             this.label1.TabIndex = 25;
             // 
-            // button1
+            // Verify
             // 
-            this.button1.Location = new System.Drawing.Point(170, 170);
-            this.button1.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 27);
-            this.button1.TabIndex = 27;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.Verify.Location = new System.Drawing.Point(170, 170);
+            this.Verify.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
+            this.Verify.Name = "Verify";
+            this.Verify.Size = new System.Drawing.Size(75, 27);
+            this.Verify.TabIndex = 27;
+            this.Verify.Text = "button1";
+            this.Verify.UseVisualStyleBackColor = true;
+            this.Verify.Click += new System.EventHandler(this.Verify_Click);
             // 
             // ISP_GUI
             // 
@@ -477,6 +477,6 @@ namespace RalroNor
         private System.Windows.Forms.RadioButton radioButton9;
         private System.Windows.Forms.RadioButton radioButton10;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button Verify;
     }
 }

@@ -4,7 +4,7 @@
  * Start_Click copies the bank checkboxes into BankSelect, the chosen port button into
  * m_radio_index, and the padded images and their lengths into m_pBuf_Analysis/m_Len,
  * m_pBuf_Analysis1/m_Len1 and m_pBuf_Analysis2/m_Len2, so these fields are filled before the
- * thread starts. button1_Click starts ISPUpdate.Verify on whatever those fields already hold. The
+ * thread starts. Verify_Click starts ISPUpdate.Verify on whatever those fields already hold. The
  * Set* methods let another thread change controls by posting to the UI thread, and GetCRC and
  * appendEscaped are public byte helpers.
  */
@@ -44,7 +44,7 @@ namespace RalroNor
         public byte m_radio_index;
 
         /// <summary>
-        /// Abort only sets this flag and Start and button1 clear it before a new worker thread
+        /// Abort only sets this flag and Start and Verify clear it before a new worker thread
         /// starts; the form itself never reads it.
         /// </summary>
         public bool AbortFlag;
@@ -327,7 +327,7 @@ namespace RalroNor
 
         public delegate void SetButtonEnable(bool Enable);
         /// <summary>
-        /// Start_Click and button1_Click turn the Start and verify buttons off before starting a
+        /// Start_Click and Verify_Click turn the Start and verify buttons off before starting a
         /// worker so that a second one can't start on the same shared buffers.
         /// </summary>
         public void SetStartBn(bool Enable)
@@ -339,7 +339,7 @@ namespace RalroNor
                 return;
             }
             Start.Enabled = Enable;
-            button1.Enabled = Enable;
+            Verify.Enabled = Enable;
         }
         #endregion
 
@@ -684,7 +684,7 @@ namespace RalroNor
         /// Starts ISPUpdate.Verify using the images, lengths and m_radio_index left by the last
         /// Start_Click. Only BankSelect is refreshed here, and no file is reloaded or checked.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void Verify_Click(object sender, EventArgs e)
         {
             if (CB_BANK0.Checked)
             {

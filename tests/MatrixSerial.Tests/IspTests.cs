@@ -224,14 +224,14 @@ namespace MatrixSerial.Tests
                     Ui.Get<CheckBox>(isp, "CB_BANK1").Checked = true;
                     Ui.Click(isp, "Start_Click", "Start");
                     Assert.True(Ui.WaitFor(() => Status(isp).StartsWith("Bank 0 programming 1")));
-                    Assert.False(Ui.Get<Button>(isp, "button1").Enabled);
+                    Assert.False(Ui.Get<Button>(isp, "Verify").Enabled);
                     Ui.Click(isp, "Abort_Click", "Abort");
                     Assert.True(Ui.WaitFor(() => Status(isp) == "Stop update processing"));
                     Assert.True(Ui.Get<Button>(isp, "Start").Enabled);
                     Ui.Get<CheckBox>(isp, "CB_BANK0").Checked = false;
-                    Ui.Click(isp, "button1_Click", "button1");
+                    Ui.Click(isp, "Verify_Click", "Verify");
                     Assert.True(Ui.WaitFor(() => Status(isp) == "Bank 1 verify failed!"));
-                    Assert.True(Ui.Get<Button>(isp, "button1").Enabled);
+                    Assert.True(Ui.Get<Button>(isp, "Verify").Enabled);
                     isp.Close();
                     matrix.Close();
                 }
@@ -253,7 +253,7 @@ namespace MatrixSerial.Tests
                     ISP_GUI isp = OpenDialog(matrix, "fw.bin");
                     Ui.Click(isp, "Start_Click", "Start");
                     Assert.True(WaitFinished(isp));
-                    Ui.Click(isp, "button1_Click", "button1");
+                    Ui.Click(isp, "Verify_Click", "Verify");
                     Assert.True(WaitFinished(isp));
                     byte[] read = File.ReadAllBytes("Bank0.bin");
                     Assert.Equal(57 * 512, read.Length);
