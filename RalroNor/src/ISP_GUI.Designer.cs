@@ -60,7 +60,7 @@ namespace RalroNor
             this.OpenFWFile = new System.Windows.Forms.OpenFileDialog();
             this.FW_Version = new System.Windows.Forms.TextBox();
             this.FileToolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.label1 = new System.Windows.Forms.Label();
+            this.INOUTInfo = new System.Windows.Forms.Label();
             this.Verify = new System.Windows.Forms.Button();
             this.Arm_Group.SuspendLayout();
             this.DropFilePanel.SuspendLayout();
@@ -402,13 +402,13 @@ namespace RalroNor
             this.FW_Version.Size = new System.Drawing.Size(114, 22);
             this.FW_Version.TabIndex = 24;
             // 
-            // label1
+            // INOUTInfo
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(474, 283);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(0, 12);
-            this.label1.TabIndex = 25;
+            this.INOUTInfo.AutoSize = true;
+            this.INOUTInfo.Location = new System.Drawing.Point(474, 283);
+            this.INOUTInfo.Name = "INOUTInfo";
+            this.INOUTInfo.Size = new System.Drawing.Size(0, 12);
+            this.INOUTInfo.TabIndex = 25;
             // 
             // Verify
             // 
@@ -426,7 +426,7 @@ namespace RalroNor
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(687, 301);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.INOUTInfo);
             this.Controls.Add(this.FW_Version);
             this.Controls.Add(this.FW_ProgressBar);
             this.Controls.Add(this.StatusInfo);
@@ -476,7 +476,7 @@ namespace RalroNor
         private System.Windows.Forms.RadioButton radioButton1;
         private System.Windows.Forms.RadioButton radioButton9;
         private System.Windows.Forms.RadioButton radioButton10;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label INOUTInfo;
         private System.Windows.Forms.Button Verify;
     }
 }

@@ -288,13 +288,13 @@ namespace RalroNor
 
         public void SetINOUTInfo(string text)
         {
-            if (label1.InvokeRequired)
+            if (INOUTInfo.InvokeRequired)
             {
                 SetText stCallback = new SetText(SetINOUTInfo);
                 this.BeginInvoke(stCallback, new object[] { text });
                 return;
             }
-            label1.Text = text;
+            INOUTInfo.Text = text;
         }
 
         public delegate void SetProgressBarMax(int Max);

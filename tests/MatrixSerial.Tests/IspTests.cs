@@ -183,7 +183,7 @@ namespace MatrixSerial.Tests
                     ProgressBar bar = Ui.Get<ProgressBar>(isp, "FW_ProgressBar");
                     Assert.Equal(66, bar.Maximum);
                     Assert.Equal(66, bar.Value);
-                    Assert.Equal("IN1", Ui.Get<Label>(isp, "label1").Text);
+                    Assert.Equal("IN1", Ui.Get<Label>(isp, "INOUTInfo").Text);
                     isp.Close();
                     matrix.Close();
                 }
@@ -202,7 +202,7 @@ namespace MatrixSerial.Tests
                     ISP_GUI isp = OpenDialog(matrix, TempFile("fw.bin", Image(600)));
                     Ui.Get<RadioButton>(isp, "radioButton9").Checked = true;
                     Ui.Click(isp, "Start_Click", "Start");
-                    Assert.True(Ui.WaitFor(() => Ui.Get<Label>(isp, "label1").Text == "IN4", 60000));
+                    Assert.True(Ui.WaitFor(() => Ui.Get<Label>(isp, "INOUTInfo").Text == "IN4", 60000));
                     Assert.True(WaitFinished(isp));
                     isp.Close();
                     matrix.Close();
