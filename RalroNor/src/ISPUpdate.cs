@@ -204,7 +204,7 @@ namespace RalroNor
                             return;
                         }
                         p.SetStatusInfo("Bank 0 programming " + ((i * 100) / Num).ToString() + "%...");
-                        p.SetBarValue(i); ;
+                        p.SetBarValue(i);
                     }
                     p.SetStatusInfo("Bank 0 programming 100%...");
                     p.SetBarValue(Num);
@@ -250,7 +250,7 @@ namespace RalroNor
                             return;
                         }
                         p.SetStatusInfo("Bank 1 programming " + ((i * 100) / Num).ToString() + "%...");
-                        p.SetBarValue(i); ;
+                        p.SetBarValue(i);
                     }
                     p.SetStatusInfo("Bank 1 programming 100%...");
                     p.SetBarValue(Num);
@@ -297,7 +297,7 @@ namespace RalroNor
                             return;
                         }
                         p.SetStatusInfo("Bank 2 programming " + ((i * 100) / Num).ToString() + "%...");
-                        p.SetBarValue(i); ;
+                        p.SetBarValue(i);
                     }
                     p.SetStatusInfo("Bank 2 programming 100%...");
                     p.SetBarValue(Num);
@@ -479,7 +479,7 @@ namespace RalroNor
                         }
                     }
                     p.SetStatusInfo("Bank 1 verify " + ((i * 100) / Num).ToString() + "%...");
-                    p.SetBarValue(i); ;
+                    p.SetBarValue(i);
                 }
                 p.SetStatusInfo("Bank 1 verify 100%...");
                 p.SetBarValue(Num);

@@ -196,7 +196,7 @@ namespace RalroNor
                     Temp = Temp + InputBin[12];
                     // Type 4 takes the four data digits as the upper 16 address bits: "0001" makes
                     // nAdrOffset 0x10000 for the records that follow.
-                    nAdrOffset = (int)Convert.ToInt32(Temp, 16) << 16;
+                    nAdrOffset = Convert.ToInt32(Temp, 16) << 16;
                 }
                 else if (InputBin[8] == '2')
                 {
@@ -205,7 +205,7 @@ namespace RalroNor
                     Temp = Temp + InputBin[11];
                     Temp = Temp + InputBin[12];
                     // Type 2 takes a segment value times 16: "1000" gives 0x1000 << 4 = 0x10000.
-                    nAdrOffset = (int)Convert.ToInt32(Temp, 16) << 4;
+                    nAdrOffset = Convert.ToInt32(Temp, 16) << 4;
                 }
                 else if (InputBin[8] == '1')
                 {
@@ -461,7 +461,7 @@ namespace RalroNor
                 nSourLen = m_Len;
                 // Always rounds up to the next 512-byte block and adds a whole block when the
                 // length is already a multiple: 1000 becomes 1024, and 1024 becomes 1536.
-                m_Len = ((int)(m_Len / 512) + 1) * 512;
+                m_Len = (m_Len / 512 + 1) * 512;
                 m_pBuf_Analysis = new byte[m_Len];
                 // Padding is filled with 0xff before the copy, so the tail past nSourLen matches
                 // the gap fill hexTobin uses.
@@ -498,7 +498,7 @@ namespace RalroNor
                 if (m_pBuf_Analysis1 != null)
                     m_pBuf_Analysis1 = null;
                 nSourLen = m_Len1;
-                m_Len1 = ((int)(m_Len1 / 512) + 1) * 512;
+                m_Len1 = (m_Len1 / 512 + 1) * 512;
                 m_pBuf_Analysis1 = new byte[m_Len1];
                 for (int i = 0; i < m_Len1; i++)
                 {
@@ -532,7 +532,7 @@ namespace RalroNor
                 if (m_pBuf_Analysis2 != null)
                     m_pBuf_Analysis2 = null;
                 nSourLen = m_Len2;
-                m_Len2 = ((int)(m_Len2 / 512) + 1) * 512;
+                m_Len2 = (m_Len2 / 512 + 1) * 512;
                 m_pBuf_Analysis2 = new byte[m_Len2];
                 for (int i = 0; i < m_Len2; i++)
                 {
@@ -543,11 +543,11 @@ namespace RalroNor
 
             SetStartBn(false);
             AbortFlag = false;
-            ISPUpdate et = new ISPUpdate();
-            et.p = this;
-            // The worker reaches the form through et.p and reads the fields set above.
-            Thread exeThrd = new Thread(new ThreadStart(et.Excute));
-            exeThrd.Start();
+            ISPUpdate update = new ISPUpdate();
+            update.p = this;
+            // The worker reaches the form through update.p and reads the fields set above.
+            Thread updateThrd = new Thread(new ThreadStart(update.Excute));
+            updateThrd.Start();
         }
 
         /// <summary>
