@@ -8,7 +8,7 @@ namespace Matrix_Serial
 {
     public partial class Matrix : Form
     {
-		    private int GetGUI_IO_Name(ref byte[] Total_Data, int index)
+        private int GetGUI_IO_Name(ref byte[] Total_Data, int index)
         {
             int Len;
             byte[] str = new byte[9];

@@ -981,7 +981,7 @@ namespace Matrix_Serial
             int index;
             RIO SetIO = (RIO)IO;
             CommandHeader(ref SRoutingCmd);
-            index = (int)SetIO.O_index;
+            index = SetIO.O_index;
             SRoutingCmd[9] = SetIO.O_index;
             SRoutingCmd[10] = SetIO.I_index;
             for (int i = 0; i < (SRoutingCmd.Length - 1); i ++)
@@ -994,16 +994,16 @@ namespace Matrix_Serial
                 OutputChannel[index - 1] = SRoutingCmd[10];
                 COMBOBOXALL();
 
-                string InputNo; 
+                string StatusText;
                 if ((SetIO.I_index & 0xC0) != 0)
                 {
-                    InputNo = "Output " + SetIO.O_index.ToString() + " switch to mute.";
+                    StatusText = "Output " + SetIO.O_index.ToString() + " switch to mute.";
                 }
                 else
                 {
-                    InputNo = "Output " + SetIO.O_index.ToString() + " switch to Src " + SetIO.I_index.ToString();
+                    StatusText = "Output " + SetIO.O_index.ToString() + " switch to Src " + SetIO.I_index.ToString();
                 }
-                SetStatusInfo(InputNo);                 
+                SetStatusInfo(StatusText);                 
             }
             else
             {

@@ -337,24 +337,24 @@ namespace Matrix_Serial
         public bool IsDropDown = false;
         //Run when Connecting
         public bool RS232Connect() {
-            byte[] cnt = new byte[] { 0x0A, 0x4D, 0x58, 0x35, 0x36, 0x34, 0x34, 0xFF, 0x01, 0x00 };
-            byte[] AckMsg = new byte[] { 0x0A, 0x4D, 0x58, 0x35, 0x36, 0x34, 0x34, 0xFF, 0x80, 0x00 };
+            byte[] StatusCmd = new byte[] { 0x0A, 0x4D, 0x58, 0x35, 0x36, 0x34, 0x34, 0xFF, 0x01, 0x00 };
+            byte[] DeviceCheckCmd = new byte[] { 0x0A, 0x4D, 0x58, 0x35, 0x36, 0x34, 0x34, 0xFF, 0x80, 0x00 };
 
 
 
             byte i;
             byte[] Ack = new byte[21];
 
-            CommandHeader(ref cnt);
-            CommandHeader(ref AckMsg);
-            for (i = 0; i < (cnt.Length - 1); i++) {
-                cnt[9] = (byte)((uint)(cnt[9] + cnt[i]) & 0xFF);
-                AckMsg[9] = (byte)((uint)(AckMsg[9] + AckMsg[i]) & 0xFF);
+            CommandHeader(ref StatusCmd);
+            CommandHeader(ref DeviceCheckCmd);
+            for (i = 0; i < (StatusCmd.Length - 1); i++) {
+                StatusCmd[9] = (byte)((StatusCmd[9] + StatusCmd[i]) & 0xFF);
+                DeviceCheckCmd[9] = (byte)((DeviceCheckCmd[9] + DeviceCheckCmd[i]) & 0xFF);
             }
             if (DeviceCheckFlag == false) {
                 //Device Type Check when first init connect
                 bool DeviceTypeCheckFlag = false;
-                if (CommandHandle(AckMsg, ref Ack, 2, 10) == false) {
+                if (CommandHandle(DeviceCheckCmd, ref Ack, 2, 10) == false) {
                     ConnectFailCnt++;
                     SetStatusInfo("Data loss");
                     return false;
@@ -396,14 +396,14 @@ namespace Matrix_Serial
                 DeviceCheckFlag = true;
             }
             //'Send query io command and i/o status
-            if (CommandHandle(cnt, ref Ack, 0x14, 10) == false) {
+            if (CommandHandle(StatusCmd, ref Ack, 0x14, 10) == false) {
                 ConnectFailCnt++;
                 SetStatusInfo("Data loss");
                 return false;
             }
             Ack[20] = 0;
             for (i = 1; i < 19; i++) {
-                Ack[20] = (byte)((uint)(Ack[20] + Ack[i]) & 0xFF);
+                Ack[20] = (byte)((Ack[20] + Ack[i]) & 0xFF);
             }
             //'Verify data
             if (Ack[20] != Ack[19]) {
